@@ -1,0 +1,80 @@
+using MilaNor;
+using EdgePlastenerPlugins;
+using System.Collections.Generic;
+using Tekla.Structures.Model;
+using Tekla.Structures.Model.UI;
+using Tekla.Structures.Plugins;
+using TS = Tekla.Structures.Geometry3d;
+
+namespace ZalviRix.EdgePlastener
+{
+    [Plugin("CyrilixEdgePlastener")]
+    [PluginUserInterface("ZalviRix.EdgePlastener.MainForm")]
+    public class Plugin : PluginBase
+    {
+        private readonly EdgePlastenerPlugin pluginData;
+        public Plugin(StructuresData data)
+        {
+            try
+            {
+                pluginData = new EdgePlastenerPlugin(this, data);
+            }
+            catch (System.Exception e)
+            {
+                MilaNor.Tools.ShowMessage(e, false, "");
+            }
+        }
+
+        public override List<InputDefinition> DefineInput()
+        {
+            var i = new List<InputDefinition>();
+            try
+            {
+                var p = new Picker();
+                var mo = p.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, Constants.Picker.PickFirstPoint);
+                var ps = p.PickPoints(Picker.PickPointEnum.PICK_TWO_POINTS, Constants.Picker.PickSecondPoint);
+
+                i.Add(new InputDefinition(mo.Identifier));
+                foreach (var item in ps)
+                {
+                    TS.Point pt = (TS.Point)item;
+                    i.Add(new InputDefinition(pt));
+                }
+            }
+            catch (System.Exception e)
+            {
+                Tools.ShowMessage(e, false, "");
+            }
+            return i;
+        }
+
+        public override bool Run(List<InputDefinition> input)
+        {
+            bool isOk = true;
+            try
+            {
+                switch (input)
+                {
+                    case null:
+                        return false;
+                } if (input.Count != 3) return false;
+
+                pluginData.BuildAttributes();
+                pluginData.ApplyInputs(input);
+
+                if (pluginData.IsValid)
+                {
+                    var creator = new Core.EdgePlastener.Creator(pluginData.PlateAttributes);
+                    creator.Create();
+                }
+
+            }
+            catch (System.Exception e)
+            {
+                Tools.ShowMessage(e, false, "");
+                isOk = false;
+            }
+            return isOk;
+        }
+    }
+}
