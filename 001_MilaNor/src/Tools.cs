@@ -62,7 +62,7 @@ namespace MilaNor
         ///     which MessageBox will be called. Prevents block for the application.
         /// </param>
         /// <param name="customMessage">Custom message that executable is thrown.</param>
-        public static void ShowMessage(Exception exception, bool useOtherThread, string customMessage = "")
+        public static void ShowMessage(Exception exception, bool useOtherThread = false, string customMessage = "")
         {
             string message = exception.Message;
 

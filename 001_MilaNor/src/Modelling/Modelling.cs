@@ -22,6 +22,14 @@ namespace MilaNor.Modelling
     public class Modelling
     {
         /// <summary>
+        /// How the numbering of a part is named, kept in the part's user property _232.
+        /// </summary>
+        public enum PosinumberName
+        {
+            UsePartSerialAndAssemblyPrefix
+        }
+
+        /// <summary>
         /// Creates and inserts a beam into the model based on its definition.
         /// </summary>
         public Beam Insert(BeamData data)
