@@ -73,8 +73,8 @@ namespace PluginHost
             return (Form)Activator.CreateInstance(plugin.Assembly.GetType(formName, true));
         }
 
-        /// <summary>Runs the plug-in in the global work plane; fields not given hold the unset marker.</summary>
-        public static bool RunPlugin(string name, IDictionary<string, string> values)
+        /// <summary>Creates the plug-in with its StructuresData; fields not given hold the unset marker.</summary>
+        public static PluginBase CreatePlugin(string name, IDictionary<string, string> values)
         {
             Type pluginType = FindPlugin(name);
             Type dataType = pluginType.GetConstructors()[0].GetParameters()[0].ParameterType;
@@ -92,11 +92,17 @@ namespace PluginHost
                 else
                     field.SetValue(data, Convert.ChangeType(PluginBase.DefaultDouble, field.FieldType, CultureInfo.InvariantCulture));
             }
+            return (PluginBase)Activator.CreateInstance(pluginType, data);
+        }
 
-            new Model().GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
-            PluginBase plugin = (PluginBase)Activator.CreateInstance(pluginType, data);
+        /// <summary>Runs the plug-in in the global work plane, as the host program does.</summary>
+        public static bool RunPlugin(string name, IDictionary<string, string> values)
+        {
+            WorkPlaneHandler workPlane = new Model().GetWorkPlaneHandler();
+            workPlane.SetCurrentTransformationPlane(new TransformationPlane());
+            PluginBase plugin = CreatePlugin(name, values);
             bool result = plugin.Run(plugin.DefineInput());
-            new Model().GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
+            workPlane.SetCurrentTransformationPlane(new TransformationPlane());
             Console.WriteLine(name + ": Run returned " + result);
             return result;
         }
