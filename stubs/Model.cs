@@ -24,6 +24,7 @@ namespace Tekla.Structures.Model
         public static void Clear()
         {
             objects.Clear();
+            lastId = 0;
             workPlaneHandler.SetCurrentTransformationPlane(new TransformationPlane());
         }
 
