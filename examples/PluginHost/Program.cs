@@ -85,7 +85,7 @@ namespace PluginHost
                 if (attributeName == null)
                     continue;
                 string value;
-                if (values.TryGetValue(attributeName, out value))
+                if (values.TryGetValue(attributeName, out value) && value != string.Empty)
                     field.SetValue(data, Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture));
                 else if (field.FieldType == typeof(string))
                     field.SetValue(data, PluginBase.DefaultString);
