@@ -58,7 +58,7 @@ namespace Tekla.Structures.Model
             else if (!objects.ContainsKey(modelObject.Identifier.ID))
                 return false;
             Matrix toGlobal = workPlaneHandler.GetCurrentTransformationPlane().TransformationMatrixToGlobal;
-            modelObject.GlobalPoints = modelObject.LocalPoints().Select(toGlobal.Transform).ToList();
+            modelObject.GlobalPoints = modelObject.LocalPoints().Where(p => p != null).Select(toGlobal.Transform).ToList();
             objects[modelObject.Identifier.ID] = modelObject;
             return true;
         }
