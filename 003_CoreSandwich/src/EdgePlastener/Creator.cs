@@ -46,11 +46,12 @@ namespace Core.EdgePlastener
                         assembly.Add(plate);
                         assembly.Modify();
                     }
+                    CutEnds(plate, length);
                 }
                 for (int i = 0; i < _attributes.SitePoints.Count; i++)
                 {
-                    CreatePlate(_attributes.SitePoints[i], OffsetAt(_attributes.SiteOffSetPoints, i),
-                                length, Part.CastUnitTypeEnum.CAST_IN_PLACE, _attributes.PrimaryPart.Class);
+                    CutEnds(CreatePlate(_attributes.SitePoints[i], OffsetAt(_attributes.SiteOffSetPoints, i),
+                                        length, Part.CastUnitTypeEnum.CAST_IN_PLACE, _attributes.PrimaryPart.Class), length);
                 }
                 for (int i = 0; i < _attributes.CutPoints.Count; i++)
                 {
@@ -89,12 +90,7 @@ namespace Core.EdgePlastener
                 Contour = contour
             };
 
-            ContourPlate plate = new Modelling().Insert(data);
-            if (plate != null && partClass != BooleanPart.BooleanOperativeClassName)
-            {
-                CutEnds(plate, length);
-            }
-            return plate;
+            return new Modelling().Insert(data);
         }
 
         // The cut's shape is taken from an operative plate, which is removed once the cut holds it.
@@ -115,6 +111,9 @@ namespace Core.EdgePlastener
         // angle is negated, and a turn of at most 0.001 rad leaves the end square.
         private void CutEnds(Part plate, double length)
         {
+            if (plate == null)
+                return;
+
             double startAngle = _attributes.StartAngle / 180.0 * Math.PI;
             double endAngle = -_attributes.EndAngle / 180.0 * Math.PI;
 
