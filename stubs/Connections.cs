@@ -43,7 +43,6 @@ namespace Tekla.Structures.Model
         public Part PartToBoltTo;
 
         public IList<double> BoltDistX => distancesX;
-        public IList<double> BoltDistY => distancesY;
         public IList<Part> OtherPartsToBolt => otherParts;
 
         public void AddBoltDistX(double distance) => distancesX.Add(distance);

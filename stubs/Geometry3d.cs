@@ -88,7 +88,6 @@ namespace Tekla.Structures.Geometry3d
     public class GeometricPlane
     {
         public Point Origin = new Point();
-        public Vector Normal = new Vector(0, 0, 1);
     }
 
     /// <summary>An affine transform: Transform(p) = origin + p.X * columnX + p.Y * columnY + p.Z * columnZ.</summary>

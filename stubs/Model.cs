@@ -349,8 +349,6 @@ namespace Tekla.Structures.Model
 
         public IList<Assembly> GetSubAssemblies() => subAssemblies.AsReadOnly();
 
-        public Assembly GetFatherAssembly() => father;
-
         public bool Add(Part part)
         {
             if (part == null || part.GetAssembly() == this) return false;
