@@ -41,6 +41,12 @@ namespace Tests
             Assert.Same(Host.Labelled(Outer), assembly.GetSecondaries().Single());
             Assert.Same(Host.Labelled(Insulation), assembly.GetSubAssemblies().Single().GetMainPart());
             Assert.Empty(Host.All<CutPlane>());
+
+            // A wall picked along Y gets the same layout relative to its own direction.
+            Model.Clear();
+            Assert.True(Host.Run("0 0 0\n0 6000 0\n", "CyrilixSandwich"));
+            Assert.Equal("(75, 45, 10) (75, 5955, 10)", Points(Inner));
+            Assert.Equal("(475, 7.5, 10) (475, 5992.5, 10)", Points(Outer));
         }
 
         [Fact]
@@ -80,12 +86,12 @@ namespace Tests
         public void AngleCutsOnlyWhereThereIsNoReturn()
         {
             string[] angles = { "eristeAngle1=30", "eristeAngle2=-20", "ulkokuoriAngle2=15" };
-            Assert.True(Host.Run(Wall, "CyrilixSandwich", angles));
+            Assert.True(Host.Run("1000 500 0\n7000 500 0\n", "CyrilixSandwich", angles));
             Assert.Equal(2, CutsOf(Insulation));
             Assert.Equal(1, CutsOf(Outer));
-            CutPlane start = Host.All<CutPlane>().First();
-            Assert.Equal(-0.5, start.Plane.AxisX.X / 100, 6);
-            Assert.Equal(-0.866025, start.Plane.AxisX.Y / 100, 6);
+            // The start cut pivots on the insulation's outer face, tilted 30° back past the wall's start.
+            Assert.Equal("(1007.5, 110, 10) (957.5, 23.397, 10) (1007.5, 110, 110)",
+                         string.Join(" ", Host.All<CutPlane>().First().GlobalPoints));
 
             Model.Clear();
             Assert.True(Host.Run(Wall, "CyrilixSandwich", angles.Concat(new[] { "pieliLeftType=1", "pieliRightType=1" }).ToArray()));

@@ -46,21 +46,15 @@ namespace Core.Sandwich
             Vector arrayY = new Vector(0,0,1);
             double lengthZ = arrayY.Normalize();
             // Crossing the run with vertical Z gives a horizontal vector at right angles to the
-            // wall; it becomes the plane's Y axis, so the first plane has X along the wall and Y
+            // wall; it becomes the plane's Y axis, so the plane has X along the wall and Y
             // lying flat.
             Vector arrayZ = new Vector(Vector.Cross(arrayX, arrayY));
             double lengthX = arrayZ.Normalize();
 
             TransformationPlane localPlane = new TransformationPlane(a, arrayX, arrayZ);
             WorkPlaneHandler handler = TsHelper.Model.GetWorkPlaneHandler();
+            // Every builder's coordinates are read in this plane.
             bool tempPlane = handler.SetCurrentTransformationPlane(localPlane);
-
-            // A second plane with axes along (1000,0,0) and (0,-1000,0) then becomes current at
-            // the same origin. Every builder's coordinates are read in this plane.
-            localPlane = new TransformationPlane(a,
-                                                    new Vector(1000, 0, 0),
-                                                    new Vector(0, -1000, 0));
-            handler.SetCurrentTransformationPlane(localPlane);
 
             // The end point is transformed again into the plane now current, and only its X is
             // used below, as the far end of the layers.
@@ -443,7 +437,12 @@ namespace Core.Sandwich
                 p = beam.StartPoint;
             }
             double ratPar = Distance.PointToPoint(beam.StartPoint, beam.EndPoint);
-            TransformationPlane plane2 = new TransformationPlane(p, xlat, arrayZ);
+            // A plane is given in global coordinates, so its origin and axes are taken out of the
+            // current plane first.
+            Matrix toGlobal = transformationPlaneCurrent.TransformationMatrixToGlobal;
+            Point origin = toGlobal.Transform(p);
+            TransformationPlane plane2 = new TransformationPlane(origin,
+                new Vector(toGlobal.Transform(p + xlat) - origin), new Vector(toGlobal.Transform(p + arrayZ) - origin));
             workPlaneHandler.SetCurrentTransformationPlane(plane2);
             // Start cut: a vertical plane through the origin, tilted by angle1 from local Y. For
             // example, 30° gives AxisX (-50, -86.6, 0). A negative angle moves the pivot to y
