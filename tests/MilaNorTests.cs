@@ -97,8 +97,10 @@ namespace Tests
             Assert.Same(beam, modelling.Insert(group).Father);
             var mesh = new RebarMeshData { StartPoint = new Point(), EndPoint = new Point(0, 100, 0), PolygonPoints = { new Point(), new Point(100, 0, 0) }, Father = plate, CrossDistances = { 150 } };
             Assert.Equal(new ArrayList { 150.0 }, modelling.Insert(mesh).CrossDistances);
-            var single = new SingleRebarData { Polygon = bar, Father = beamData, Size = "12" };
-            Assert.Equal(2, modelling.Insert(single).Polygon.Points.Count);
+            var single = new SingleRebarData { Polygon = bar, Father = beamData, Size = "12", Label = "SRLbl" };
+            SingleRebar singleRebar = modelling.Insert(single);
+            Assert.Equal(2, singleRebar.Polygon.Points.Count);
+            Assert.Equal("SRLbl", singleRebar.Label);
 
             var records = new ModelObjectData[] { beamData, plate, bolts, weld, group, mesh, single };
             Assert.All(records, r => Assert.NotNull(TsHelper.SelectModelObject(r.Id)));

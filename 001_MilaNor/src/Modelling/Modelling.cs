@@ -625,6 +625,9 @@ namespace MilaNor.Modelling
                     singleRebar.StartPointOffsetType = data.StartPointOffsetType;
                     singleRebar.StartPointOffsetValue = data.StartPointOffsetValue;
 
+                    // Setting Label
+                    ModelObjectHelper.SetLabel(singleRebar, data);
+
                     // Inserting rebar.
                     if (!(singleRebar.Insert()))
                     {
