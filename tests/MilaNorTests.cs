@@ -275,7 +275,7 @@ namespace Tests
             Environment.SetEnvironmentVariable("Folder_CYRILIX_DB", Sub("settings"));
             foreach (string file in Directory.GetFiles(Sub("settings"))) File.Delete(file);
             if (fileName != null)
-                File.WriteAllText(Sub("settings") + fileName, "<Settings><Message><Show>" + show + "</Show></Message></Settings>");
+                File.WriteAllText(Sub("settings") + fileName, "<Settings><Message>" + (show == null ? "" : "<Show>" + show + "</Show>") + "</Message></Settings>");
             typeof(Settings).TypeInitializer.Invoke(null, null);
         }
 
@@ -286,6 +286,8 @@ namespace Tests
             {
                 ReadSettings("folder_cyrilix_db.settings", "True");
                 Assert.True(Settings.ShowMessages);
+                ReadSettings("folder_cyrilix_db.xml", null);
+                Assert.False(Settings.ShowMessages);
                 ReadSettings(null, null);
                 Assert.False(Settings.ShowMessages);
                 Assert.Empty(Boxes(() => Tools.ShowMessage(new Exception("hidden"))));
@@ -299,7 +301,7 @@ namespace Tests
                 List<string> texts = Boxes(() =>
                 {
                     Tools.ShowMessage(error, false, "Z");
-                    Tools.ShowMessage(new Exception("An exisitng connection was forcibly closed by the remote host."));
+                    Tools.ShowMessage(new Exception("An existing connection was forcibly closed by the remote host."));
                     Tools.ShowMessage(new Exception("A hook for the specified hookid is already installed"));
                 });
                 Assert.Equal(2, texts.Count);

@@ -68,9 +68,9 @@ namespace MilaNor
 
             // The single | evaluates both comparisons. Either connection message is shown without
             // the inner exception, the custom text or the stack trace.
-            if (message.Equals("Unable to connect to the remote server") | message.StartsWith("An exisitng connection was forcibly closed by the remote host"))
+            if (message.Equals("Unable to connect to the remote server") | message.StartsWith("An existing connection was forcibly closed by the remote host"))
             {
-                if (message.StartsWith("An exisitng connection was forcibly closed by the remote host"))
+                if (message.StartsWith("An existing connection was forcibly closed by the remote host"))
                 {
                     // The forcibly-closed message is replaced by a timeout text, while the
                     // connect-failure text is shown unchanged.

@@ -1,8 +1,8 @@
 /*
  * Reads whether messages are to be shown, once, on first use of the class, from an XML file in the
  * folder named by the Folder_CYRILIX_DB advanced option. The .xml file is preferred, and the
- * .settings file is read only when the .xml file is absent. If there is no folder, no file or no
- * Message element, ShowMessages stays false.
+ * .settings file is read only when the .xml file is absent. If there is no folder, no file, no
+ * Message element or no Show in it, ShowMessages stays false.
  */
 using System;
 using System.IO;
@@ -42,8 +42,9 @@ namespace MilaNor.Files
                     XElement message = root.Element("Message");
                     if (message != null)
                     {
-                        // Convert.ToBoolean accepts "true" or "false" in any letter case.
-                        ShowMessages = Convert.ToBoolean(message.Element("Show").Value);
+                        // Convert.ToBoolean accepts "true" or "false" in any letter case; a missing Show
+                        // element reads as null, which gives false.
+                        ShowMessages = Convert.ToBoolean((string)message.Element("Show"));
                     }
                 }
             }
