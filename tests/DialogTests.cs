@@ -128,6 +128,7 @@ namespace Tests
             ComboBox details = Get<ComboBox>(form, "componentCB");
             Assert.Equal(new object[] { "Drip 30 x 30", "Site seal at DimA", "Chamfer 20", "Nose with site cast and recess" }, details.Items.Cast<object>());
             Assert.Equal(0, details.SelectedIndex);
+            Assert.Empty(ZalviRix.EdgePlastener.Data.XmlHelperData.GetXmlElementsByName("s50"));
 
             Control buttons = Get<Control>(form, "okApplyModifyGetOnOffCancel");
             TextBox dimA = Get<TextBox>(form, "dimATextBox");

@@ -1,6 +1,7 @@
 /*
- * Plain texts of the edge detail plug-in: the two picker prompts, and the element and attribute of
- * edgeData that the dialog lists the details by.
+ * Texts of the edge detail plug-in: the two picker prompts, and the element and attribute of
+ * edgeData that the dialog lists the details by; the element is the one the plug-in reads its
+ * details from.
  */
 namespace EdgePlastenerPlugins
 {
@@ -14,7 +15,7 @@ namespace EdgePlastenerPlugins
 
         internal static class CyrilixTableDetailElements
         {
-            internal const string Details = "Details";
+            internal static readonly string Details = EncodedStrings.ReadString(1);
         }
 
         internal static class CyrilixTableDetailAttributes

@@ -94,7 +94,7 @@ namespace EdgePlastenerPlugins
                     Name = this.data.SisakuoriName,
                     Material = this.data.SisakuoriMaterial,
                     Class = this.data.SisakuoriClass.ToString(CultureInfo.InvariantCulture),
-                    PartNumber = new NumberingSeries(EncodedStrings.ReadString(1103) + this.data.SisakuoriStartNo + EncodedStrings.ReadString(1122) + this.data.SisakuoriStartNo, 1),
+                    PartNumber = new NumberingSeries(EncodedStrings.ReadString(1103) + this.data.SisakuoriPrefix + EncodedStrings.ReadString(1122) + this.data.SisakuoriStartNo, 1),
                     Position =
                     {
                         Rotation = Position.RotationEnum.TOP,

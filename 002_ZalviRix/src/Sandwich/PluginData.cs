@@ -122,7 +122,6 @@ namespace Sandwich
             {
                 Tekla.Structures.Model.UI.Picker Picker = new Tekla.Structures.Model.UI.Picker();
                 ArrayList Points = Picker.PickPoints(Picker.PickPointEnum.PICK_TWO_POINTS, Messages.Phase(523));
-                PickedObjects.Add(new InputDefinition(Points));
 
                 Point Point1 = Points[0] as Point;
                 Point Point2 = Points[1] as Point;
@@ -134,6 +133,7 @@ namespace Sandwich
                         throw new ApplicationException(Messages.Phase(1198));
                     }
                 }
+                PickedObjects.Add(new InputDefinition(Points));
             }
             catch (Exception Exc)
             {

@@ -20,7 +20,7 @@ namespace ZalviRix.EdgePlastener
             foreach (var element in root)
             {
                 XmlElement xmlelement = element as XmlElement;
-                if(xmlelement != null){
+                if(xmlelement != null && xmlelement.Name == name){
                     returnValue.Add(xmlelement);
                 }
             }

@@ -267,6 +267,7 @@ namespace ZalviRix.Sandwich
             {
                 SetAttributeValue(leftMaterialTextBox, dlg.SelectedMaterial);
             }
+            dlg.Dispose();
         }
 
         private void UpdateLeftTypeControls(object sender, EventArgs e)
@@ -373,6 +374,7 @@ namespace ZalviRix.Sandwich
             {
                 SetAttributeValue(rightMaterialTextBox, dlg.SelectedMaterial);
             }
+            dlg.Dispose();
         }
 
         private void OnSecondaryMaterialPickClick(object sender, EventArgs e)
@@ -383,6 +385,7 @@ namespace ZalviRix.Sandwich
             {
                 SetAttributeValue(secondaryMaterialTextBox, dlg.SelectedMaterial);
             }
+            dlg.Dispose();
         }
 
         protected override void Dispose(bool disposing)
