@@ -26,9 +26,10 @@ namespace Tests
         [Fact]
         public void DefaultWallHasThreeLayersInOneNamedAssembly()
         {
-            Assert.True(Host.Run(Wall, "CyrilixSandwich", "elementName=W1"));
+            Assert.True(Host.Run(Wall, "CyrilixSandwich", "elementName=W1", "sisakuoriPrefix=IS", "sisakuoriStartNo=3"));
 
             Beam inner = Host.Labelled(Inner);
+            Assert.Equal("s1103ISs11223", inner.PartNumber.Prefix);
             Assert.Equal("(45, -75, 10) (5955, -75, 10)", Points(Inner));
             Assert.Equal("(7.5, -270, 10) (5992.5, -270, 10)", Points(Insulation));
             Assert.Equal("(7.5, -475, 10) (5992.5, -475, 10)", Points(Outer));
@@ -124,6 +125,8 @@ namespace Tests
         public void BadPicksCreateNothing()
         {
             Assert.False(Host.Run("1000 0 0\n1000 0 0\n", "CyrilixSandwich"));
+            // Too short for the inner shell, which the other layers join: nothing is inserted.
+            Assert.False(Host.Run("0 0 0\n90 0 0\n", "CyrilixSandwich"));
 
             var noValues = new Dictionary<string, string>();
             Assert.False(PluginHost.Program.CreatePlugin("CyrilixSandwich", noValues).Run(new List<PluginBase.InputDefinition>()));

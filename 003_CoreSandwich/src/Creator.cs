@@ -368,6 +368,9 @@ namespace Core.Sandwich
         private void CreatePollet(Point pointEuro)
         {
             var ori = CreateSisakuOri(pointEuro);
+            // Every other part joins the inner shell's assembly, so none is built without it.
+            if (ori == null)
+                throw new ApplicationException("The inner shell could not be inserted.");
 
             // List initialisers make their calls in written order, so every insulation builder,
             // including the offset resets, finishes before the outer shell and the returns are
