@@ -2,7 +2,7 @@
  * Builds a three-layer precast sandwich wall between two points: an inner shell, an insulation
  * layer and an outer shell, with optional end returns of the outer shell and end pieces of
  * insulation. Create sets up a local work plane that runs from the start point towards the end
- * point, then CreatePollet calls the per-layer builders in a fixed order. Each builder writes
+ * point, then CreateLayers calls the per-layer builders in a fixed order. Each builder writes
  * start and end points into beam data held by the shared Attributes, inserts the beam, and returns
  * null when its layer is switched off. Layers stack along local Y by summing widths plus OffsetY,
  * and the transformed end point's X sets where they end. Afterwards the insulation and the outer
@@ -39,29 +39,29 @@ namespace Core.Sandwich
         {
             // Both points are converted into the current plane before the axes are built, so the
             // panel's X axis points from start to end.
-            var a = TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.StartPoint), 4);
-            var b = TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.EndPoint), 4);
+            var start = TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.StartPoint), 4);
+            var end = TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.EndPoint), 4);
 
-            Vector arrayX = new Vector(b - a);
-            Vector arrayY = new Vector(0,0,1);
-            double lengthZ = arrayY.Normalize();
+            Vector axisX = new Vector(end - start);
+            Vector up = new Vector(0,0,1);
+            up.Normalize();
             // Crossing the run with vertical Z gives a horizontal vector at right angles to the
             // wall; it becomes the plane's Y axis, so the plane has X along the wall and Y
             // lying flat.
-            Vector arrayZ = new Vector(Vector.Cross(arrayX, arrayY));
-            double lengthX = arrayZ.Normalize();
+            Vector axisY = new Vector(Vector.Cross(axisX, up));
+            axisY.Normalize();
 
-            TransformationPlane localPlane = new TransformationPlane(a, arrayX, arrayZ);
+            TransformationPlane localPlane = new TransformationPlane(start, axisX, axisY);
             WorkPlaneHandler handler = TsHelper.Model.GetWorkPlaneHandler();
             // Every builder's coordinates are read in this plane.
-            bool tempPlane = handler.SetCurrentTransformationPlane(localPlane);
+            handler.SetCurrentTransformationPlane(localPlane);
 
             // The end point is transformed again into the plane now current, and only its X is
             // used below, as the far end of the layers.
-            CreatePollet(TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.EndPoint), 4));
+            CreateLayers(TsHelper.Round(TsHelper.GetToLocalMatrix().Transform(_attributes.EndPoint), 4));
         }
 
-        private Beam CreateSisakuOri(Point point2)
+        private Beam CreateSisakuoriBeam(Point endPoint)
         {
             // The inner shell runs on its own centre line, half its width from OffsetY.
             double y = _attributes.SisakuoriWidth / 2 + _attributes.OffsetY;
@@ -76,9 +76,9 @@ namespace Core.Sandwich
                 p1.X = _attributes.SisakuoriOffsetX1;
             Point p2 = new Point(0, y, z);
             if (_attributes.PieliRightType == 2)
-                p2.X = point2.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth - _attributes.EristeRightWidth;
+                p2.X = endPoint.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth - _attributes.EristeRightWidth;
             else
-                p2.X = point2.X + _attributes.SisakuoriOffsetX2;
+                p2.X = endPoint.X + _attributes.SisakuoriOffsetX2;
 
             // Swap reverses only the inner shell's direction; the other long layers always run
             // from the left end to the right end.
@@ -102,7 +102,7 @@ namespace Core.Sandwich
         }
 
         // Eriste
-        private Beam CreateEristeBeam(Point point2)
+        private Beam CreateEristeBeam(Point endPoint)
         {
             if (_attributes.EristeWidth <= 0)
                 return null;
@@ -119,9 +119,9 @@ namespace Core.Sandwich
                 p1.X = _attributes.EristeOffsetX1;
             Point p2 = new Point(0, y, z);
             if (_attributes.PieliRightType == 2)
-                p2.X = point2.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth - _attributes.EristeRightWidth;
+                p2.X = endPoint.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth - _attributes.EristeRightWidth;
             else
-                p2.X = point2.X + _attributes.EristeOffsetX2;
+                p2.X = endPoint.X + _attributes.EristeOffsetX2;
 
             _attributes.EristeBeamData.StartPoint = p1;
             _attributes.EristeBeamData.EndPoint = p2;
@@ -134,7 +134,7 @@ namespace Core.Sandwich
         }
 
         // Ulkokuori
-        private Beam CreateUlkokuoriBeam(Point point2)
+        private Beam CreateUlkokuoriBeam(Point endPoint)
         {
             // The outer shell exists only when both it and the insulation have width.
             if (_attributes.UlkokuoriWidth <= 0 || _attributes.EristeWidth <= 0)
@@ -146,7 +146,7 @@ namespace Core.Sandwich
             double z = _attributes.UlkokuoriOffsetZ;
 
             _attributes.UlkokuoriBeamData.StartPoint = new Point(_attributes.UlkokuoriOffsetX1, y, z);
-            _attributes.UlkokuoriBeamData.EndPoint = new Point(point2.X + _attributes.UlkokuoriOffsetX2, y, z);
+            _attributes.UlkokuoriBeamData.EndPoint = new Point(endPoint.X + _attributes.UlkokuoriOffsetX2, y, z);
 
             Modelling modelling = new Modelling();
             Beam result = modelling.Insert(_attributes.UlkokuoriBeamData);
@@ -218,15 +218,13 @@ namespace Core.Sandwich
             // insulation.
             if (_attributes.PieliLeftType == 1)
             {
-                var data = _attributes.PieliLeftBeamData;
-                data.StartPoint = new Point(x, 0, z) {
+                _attributes.PieliLeftBeamData.StartPoint = new Point(x, 0, z) {
                     Y = _attributes.SisakuoriWidth + _attributes.EristeWidth + _attributes.OffsetY
                 };
             }
             else
                 _attributes.PieliLeftBeamData.StartPoint = new Point(x, _attributes.OffsetY + _attributes.PieliLeftOffset, z);
-            var data2 = _attributes.PieliLeftBeamData;
-            data2.EndPoint = new Point(x, 0, z) {
+            _attributes.PieliLeftBeamData.EndPoint = new Point(x, 0, z) {
                 Y = _attributes.SisakuoriWidth + _attributes.EristeWidth + _attributes.UlkokuoriWidth + _attributes.OffsetY
             };
 
@@ -256,7 +254,7 @@ namespace Core.Sandwich
             return result;
         }
 
-        private Beam CreatePieliRight(Point cb)
+        private Beam CreatePieliRight(Point endPoint)
         {
             if ((_attributes.PieliRightType <= 0)
 				|| (_attributes.UlkokuoriWidth <= 0)
@@ -264,14 +262,12 @@ namespace Core.Sandwich
                 return null;
 
             // The right return mirrors the left one but runs from the outer face inwards.
-            double x = cb.X + _attributes.UlkokuoriOffsetX2;
+            double x = endPoint.X + _attributes.UlkokuoriOffsetX2;
             double z = _attributes.UlkokuoriOffsetZ;
-            var data = _attributes.PieliRightBeamData;
-            data.StartPoint = new Point(x, 0, z) {
+            _attributes.PieliRightBeamData.StartPoint = new Point(x, 0, z) {
                 Y = _attributes.SisakuoriWidth + _attributes.EristeWidth + _attributes.UlkokuoriWidth + _attributes.OffsetY
             };
-            var data2 = _attributes.PieliRightBeamData;
-            data2.EndPoint = new Point(x, _attributes.OffsetY + _attributes.PieliRightOffset, z);
+            _attributes.PieliRightBeamData.EndPoint = new Point(x, _attributes.OffsetY + _attributes.PieliRightOffset, z);
             // The end is first set for type 2 and then has its Y overwritten for type 1, so only
             // type 2 uses PieliRightOffset.
             if (_attributes.PieliRightType == 1)
@@ -289,7 +285,7 @@ namespace Core.Sandwich
                     Plane = new Plane()
                     {
                         Origin = new Point(
-                            cb.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth,
+                            endPoint.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth,
                             _attributes.SisakuoriWidth + _attributes.EristeWidth + _attributes.OffsetY,
                             0),
                         AxisX = new Vector(0, 0, 100),
@@ -315,14 +311,13 @@ namespace Core.Sandwich
             double x = _attributes.UlkokuoriOffsetX1 + _attributes.PieliLeftWidth;
             double z = _attributes.EristeOffsetZ;
             // An offset at or beyond inner shell plus insulation is reset to zero on the shared
-            // attributes. Because CreatePollet builds this piece before CreatePieliLeft, the
+            // attributes. Because CreateLayers builds this piece before CreatePieliLeft, the
             // return then also starts at OffsetY. For example, widths 150 and 100 with an offset
             // of 260 reset it to 0.
             if (_attributes.PieliLeftOffset >= _attributes.SisakuoriWidth + _attributes.EristeWidth)
                 _attributes.PieliLeftOffset = 0;
             _attributes.EristeLeftBeamData.StartPoint = new Point(x, _attributes.OffsetY + _attributes.PieliLeftOffset, z);
-            var data = _attributes.EristeLeftBeamData;
-            data.EndPoint = new Point(x, 0, z) {
+            _attributes.EristeLeftBeamData.EndPoint = new Point(x, 0, z) {
                 Y = _attributes.OffsetY + _attributes.SisakuoriWidth + _attributes.EristeWidth
             };
 
@@ -335,19 +330,18 @@ namespace Core.Sandwich
             return result;
         }
         // Eriste, right end
-        private Beam CreateEristeRightBeamm(Point cb)
+        private Beam CreateEristeRightBeam(Point endPoint)
         {
             if (_attributes.EristeWidth <= 0 || _attributes.PieliRightType != 2)
                 return null;
 
             // This piece is placed PieliRightWidth before the outer-shell end and runs from the
             // outer shell's inner face inwards, with the same reset of an oversized offset.
-            double x = cb.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth;
+            double x = endPoint.X + _attributes.UlkokuoriOffsetX2 - _attributes.PieliRightWidth;
             double z = _attributes.EristeOffsetZ;
             if (_attributes.PieliRightOffset >= _attributes.SisakuoriWidth + _attributes.EristeWidth)
                 _attributes.PieliRightOffset = 0;
-            var data = _attributes.EristeRightBeamData;
-            data.StartPoint = new Point(x, 0, z) {
+            _attributes.EristeRightBeamData.StartPoint = new Point(x, 0, z) {
                 Y = _attributes.OffsetY + _attributes.SisakuoriWidth + _attributes.EristeWidth
             };
             _attributes.EristeRightBeamData.EndPoint = new Point(x, _attributes.OffsetY + _attributes.PieliRightOffset, z);
@@ -365,26 +359,26 @@ namespace Core.Sandwich
             return !(item == null);
         }
 
-        private void CreatePollet(Point pointEuro)
+        private void CreateLayers(Point endPoint)
         {
-            var ori = CreateSisakuOri(pointEuro);
+            var sisakuori = CreateSisakuoriBeam(endPoint);
             // Every other part joins the inner shell's assembly, so none is built without it.
-            if (ori == null)
+            if (sisakuori == null)
                 throw new ApplicationException("The inner shell could not be inserted.");
 
             // List initialisers make their calls in written order, so every insulation builder,
             // including the offset resets, finishes before the outer shell and the returns are
             // built.
             List<Part> eristeParts = new List<Part> {
-                CreateEristeBeam(pointEuro),
+                CreateEristeBeam(endPoint),
                 CreateEristeLeftBeam(),
-                CreateEristeRightBeamm(pointEuro)
+                CreateEristeRightBeam(endPoint)
             };
 
             List<Part> ulkoParts = new List<Part> {
-                CreateUlkokuoriBeam(pointEuro),
+                CreateUlkokuoriBeam(endPoint),
                 CreatePieliLeft(),
-                CreatePieliRight(pointEuro)
+                CreatePieliRight(endPoint)
             };
 
             // Only the main insulation and the outer shell get angled end cuts; the end pieces and
@@ -393,114 +387,114 @@ namespace Core.Sandwich
             var ulkoBeam = ulkoParts[0] as Beam;
 
             // Eriste angle
-            ModifyEristeAngle(eristeBeam, _attributes.EristeAngle1, _attributes.EristeAngle2, _attributes.EristeWidth);
+            ModifyEndAngles(eristeBeam, _attributes.EristeAngle1, _attributes.EristeAngle2, _attributes.EristeWidth);
             // Ulkokuori angle
-            ModifyEristeAngle(ulkoBeam, _attributes.UlkokuoriAngle1, _attributes.UlkokuoriAngle2, _attributes.UlkokuoriWidth);
+            ModifyEndAngles(ulkoBeam, _attributes.UlkokuoriAngle1, _attributes.UlkokuoriAngle2, _attributes.UlkokuoriWidth);
 
             // All parts join the inner shell's assembly, so the inner shell must have been
             // inserted. Insulation parts are added through their own assemblies and outer-shell
             // parts directly. Modify is called after each addition, and the name is written last.
-            Assembly assembly = ori.GetAssembly();
+            Assembly assembly = sisakuori.GetAssembly();
             foreach (Part eristeItem in eristeParts.Where(NotNull))
             {
-                bool flag1 = assembly.Add(eristeItem.GetAssembly());
-                bool f = assembly.Modify();
+                assembly.Add(eristeItem.GetAssembly());
+                assembly.Modify();
             }
             foreach (Part ulkoPart in ulkoParts.Where(NotNull))
             {
-                bool flag1 = assembly.Add(ulkoPart);
-                bool f = assembly.Modify();
+                assembly.Add(ulkoPart);
+                assembly.Modify();
             }
             assembly.Name = _attributes.ElementName;
-            bool flag = assembly.Modify();
+            assembly.Modify();
         }
 
         // Cuts the beam ends by the given angles
-        private void ModifyEristeAngle(Beam beam, double angle1, double angle2, double height)
+        private void ModifyEndAngles(Beam beam, double angle1, double angle2, double width)
         {
             if (beam == null)
                 return;
 
             // The angles are in degrees. The end angle is negated, so the same sign gives a
             // mirrored cut at the far end.
-            double ratITa = angle1 / 180.0 * Math.PI;
-            double ratITb = -angle2 / 180.0 * Math.PI;
+            double startAngle = angle1 / 180.0 * Math.PI;
+            double endAngle = -angle2 / 180.0 * Math.PI;
             WorkPlaneHandler workPlaneHandler = TsHelper.Model.GetWorkPlaneHandler();
             TransformationPlane transformationPlaneCurrent = workPlaneHandler.GetCurrentTransformationPlane();
 
-            Vector xlat = new Vector(beam.EndPoint - beam.StartPoint);
-            Vector arrayZ = Vector.Cross(xlat, new Vector(0, 0, 100));
-            arrayZ.Normalize();
-            // The origin is moved back by half of height across the beam, so the two faces lie at
-            // y 0 and y height. For RIGHT-positioned beams the start point itself is used as the
+            Vector direction = new Vector(beam.EndPoint - beam.StartPoint);
+            Vector across = Vector.Cross(direction, new Vector(0, 0, 100));
+            across.Normalize();
+            // The origin is moved back by half of width across the beam, so the two faces lie at
+            // y 0 and y width. For RIGHT-positioned beams the start point itself is used as the
             // origin.
-            Point p = beam.StartPoint - arrayZ * (height / 2);
+            Point p = beam.StartPoint - across * (width / 2);
             if (beam.Position.Plane == Position.PlaneEnum.RIGHT)
             {
                 p = beam.StartPoint;
             }
-            double ratPar = Distance.PointToPoint(beam.StartPoint, beam.EndPoint);
+            double length = Distance.PointToPoint(beam.StartPoint, beam.EndPoint);
             // A plane is given in global coordinates, so its origin and axes are taken out of the
             // current plane first.
             Matrix toGlobal = transformationPlaneCurrent.TransformationMatrixToGlobal;
             Point origin = toGlobal.Transform(p);
-            TransformationPlane plane2 = new TransformationPlane(origin,
-                new Vector(toGlobal.Transform(p + xlat) - origin), new Vector(toGlobal.Transform(p + arrayZ) - origin));
-            workPlaneHandler.SetCurrentTransformationPlane(plane2);
+            TransformationPlane beamPlane = new TransformationPlane(origin,
+                new Vector(toGlobal.Transform(p + direction) - origin), new Vector(toGlobal.Transform(p + across) - origin));
+            workPlaneHandler.SetCurrentTransformationPlane(beamPlane);
             // Start cut: a vertical plane through the origin, tilted by angle1 from local Y. For
             // example, 30° gives AxisX (-50, -86.6, 0). A negative angle moves the pivot to y
-            // height. Rounded radians of at most 0.001 (about 0.06°) leave the end square.
-            if (Math.Abs(TsHelper.Round(ratITa, 4)) > 0.001)
+            // width. Rounded radians of at most 0.001 (about 0.06°) leave the end square.
+            if (Math.Abs(TsHelper.Round(startAngle, 4)) > 0.001)
             {
-                Plane plane3 = new Plane
+                Plane startPlane = new Plane
                 {
                     Origin = new Point(0, 0, 0),
-                    AxisX = new Vector(-Math.Sin(ratITa) * 100.0, -Math.Cos(ratITa) * 100.0, 0),
+                    AxisX = new Vector(-Math.Sin(startAngle) * 100.0, -Math.Cos(startAngle) * 100.0, 0),
                     AxisY = new Vector(0, 0, 100)
                 };
-                if (ratITa < 0)
+                if (startAngle < 0)
                 {
-                    plane3.Origin.Y = height;
+                    startPlane.Origin.Y = width;
                 }
-                CutPlane plane4 = new CutPlane
+                CutPlane startCut = new CutPlane
                 {
                     Father = beam,
-                    Plane = plane3
+                    Plane = startPlane
                 };
                 // The plane is built either way but inserted only when the left end has no return,
                 // so ends with a return keep just their mitre.
                 if (_attributes.PieliLeftType == 0)
                 {
-                    plane4.Insert();
+                    startCut.Insert();
                 }
             }
-            if (Math.Abs(TsHelper.Round(ratITb, 4)) > 0.001)
+            if (Math.Abs(TsHelper.Round(endAngle, 4)) > 0.001)
             {
-                // End cut: it pivots at the beam length on y height, or on y 0 when the negated
+                // End cut: it pivots at the beam length on y width, or on y 0 when the negated
                 // angle is negative, and is inserted only when there is no right return.
-                Plane plane5 = new Plane
+                Plane endPlane = new Plane
                 {
-                    Origin = new Point(ratPar, height, 0),
-                    AxisX = new Vector(Math.Sin(ratITb) * 100.0, Math.Cos(ratITb) * 100.0, 0),
+                    Origin = new Point(length, width, 0),
+                    AxisX = new Vector(Math.Sin(endAngle) * 100.0, Math.Cos(endAngle) * 100.0, 0),
                     AxisY = new Vector(0, 0, 100)
                 };
-                if (ratITb < 0)
+                if (endAngle < 0)
                 {
-                    plane5.Origin.Y = 0;
+                    endPlane.Origin.Y = 0;
                 }
-                CutPlane plane6 = new CutPlane
+                CutPlane endCut = new CutPlane
                 {
                     Father = beam,
-                    Plane = plane5
+                    Plane = endPlane
                 };
                 if (_attributes.PieliRightType == 0)
                 {
-                    plane6.Insert();
+                    endCut.Insert();
                 }
             }
             // Restores the plane that was current on entry, so later builders keep working in
             // Create's plane.
-            bool flag = workPlaneHandler.SetCurrentTransformationPlane(transformationPlaneCurrent);
+            workPlaneHandler.SetCurrentTransformationPlane(transformationPlaneCurrent);
         }
 
     }
