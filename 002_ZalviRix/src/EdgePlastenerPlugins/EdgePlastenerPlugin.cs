@@ -36,78 +36,76 @@ namespace EdgePlastenerPlugins
         }
         private string GetDetailName()
         {
-            List<XmlElement> xmlElementsByName = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
-            XmlElement xmlElement = xmlElementsByName[structuresData.DetNumber];
-            string attribute = xmlElement.GetAttribute(EncodedStrings.ReadString(10));
-            return attribute;
+            List<XmlElement> details = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
+            XmlElement detail = details[structuresData.DetNumber];
+            return detail.GetAttribute(EncodedStrings.ReadString(10));
         }
         private List<Point> GetOffsetPoints(string elementName)
         {
-            List<Point> list = new List<Point>();
-            List<XmlElement> xmlElementsByName = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
-            XmlElement xmlElement = xmlElementsByName[structuresData.DetNumber];
-            List<XmlElement> xmlElementsByName2 = Data.XmlHelperData.GetXmlElementsByName(xmlElement, elementName);
-            if (xmlElementsByName2.Count <= 0)
+            List<Point> offsets = new List<Point>();
+            List<XmlElement> details = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
+            XmlElement detail = details[structuresData.DetNumber];
+            List<XmlElement> elements = Data.XmlHelperData.GetXmlElementsByName(detail, elementName);
+            if (elements.Count <= 0)
             {
-                return list;
+                return offsets;
             }
-            foreach (XmlElement current in xmlElementsByName2)
+            foreach (XmlElement element in elements)
             {
-                double num = 0.0;
-                double num2 = 0.0;
-                string attribute = current.GetAttribute(EncodedStrings.ReadString(19));
-                string attribute2 = current.GetAttribute(EncodedStrings.ReadString(22));
-                if (attribute == EncodedStrings.ReadString(25))
+                double z = 0.0;
+                double y = 0.0;
+                string zText = element.GetAttribute(EncodedStrings.ReadString(19));
+                string yText = element.GetAttribute(EncodedStrings.ReadString(22));
+                if (zText == EncodedStrings.ReadString(25))
                 {
-                    num = structuresData.DimA;
+                    z = structuresData.DimA;
                 }
                 else
                 {
-                    double.TryParse(attribute, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
+                    double.TryParse(zText, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out z);
                 }
-                if (attribute2 == EncodedStrings.ReadString(25))
+                if (yText == EncodedStrings.ReadString(25))
                 {
-                    num2 = structuresData.DimA;
+                    y = structuresData.DimA;
                 }
                 else
                 {
-                    double.TryParse(attribute2, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num2);
+                    double.TryParse(yText, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out y);
                 }
-                list.Add(new Point(0.0, num2, num));
+                offsets.Add(new Point(0.0, y, z));
             }
-            return list;
+            return offsets;
         }
         private List<List<Point>> GetPointLists(string elementName)
         {
-            var list = new List<List<Point>>();
-            List<XmlElement> xmlElementsByName = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
-            XmlElement xmlElement = xmlElementsByName[structuresData.DetNumber];
-            List<XmlElement> xmlElementsByName2 = Data.XmlHelperData.GetXmlElementsByName(xmlElement, elementName);
-            if (xmlElementsByName2.Count <= 0)
+            var polygons = new List<List<Point>>();
+            List<XmlElement> details = Data.XmlHelperData.GetXmlElementsByName(EncodedStrings.ReadString(1));
+            XmlElement detail = details[structuresData.DetNumber];
+            List<XmlElement> elements = Data.XmlHelperData.GetXmlElementsByName(detail, elementName);
+            if (elements.Count <= 0)
             {
-                return list;
+                return polygons;
             }
-            foreach (XmlElement current in xmlElementsByName2)
+            foreach (XmlElement element in elements)
             {
-                var list2 = new List<Point>();
-                List<XmlElement> xmlElementsByName3 = Data.XmlHelperData.GetXmlElementsByName(current, EncodedStrings.ReadString(34));
-                foreach (XmlElement current2 in xmlElementsByName3)
+                var polygon = new List<Point>();
+                List<XmlElement> pointElements = Data.XmlHelperData.GetXmlElementsByName(element, EncodedStrings.ReadString(34));
+                foreach (XmlElement pointElement in pointElements)
                 {
-                    double num = 0.0;
-                    double num2 = 0.0;
-                    double num3 = 0.0;
-                    double.TryParse(current2.GetAttribute(EncodedStrings.ReadString(47)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                    double.TryParse(current2.GetAttribute(EncodedStrings.ReadString(22)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num2);
-                    double.TryParse(current2.GetAttribute(EncodedStrings.ReadString(19)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num3);
-                    list2.Add(new Point(num, num2, num3));
+                    double x = 0.0;
+                    double y = 0.0;
+                    double z = 0.0;
+                    double.TryParse(pointElement.GetAttribute(EncodedStrings.ReadString(47)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out x);
+                    double.TryParse(pointElement.GetAttribute(EncodedStrings.ReadString(22)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out y);
+                    double.TryParse(pointElement.GetAttribute(EncodedStrings.ReadString(19)), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out z);
+                    polygon.Add(new Point(x, y, z));
                 }
-                list.Add(list2);
+                polygons.Add(polygon);
             }
-            return list;
+            return polygons;
         }
         internal void BuildAttributes()
         {
-            EdgePlastenerPlugin edgePlastenerPlugin = this;
             Core.EdgePlastener.Attributes edgeAttribute = new Core.EdgePlastener.Attributes();
             edgeAttribute.EndAngle = structuresData.EndAngle;
             edgeAttribute.StartAngle = structuresData.StartAngle;
@@ -120,7 +118,7 @@ namespace EdgePlastenerPlugins
             edgeAttribute.SiteOffSetPoints = GetOffsetPoints(EncodedStrings.ReadString(65));
             edgeAttribute.CutOffSetPoints = GetOffsetPoints(EncodedStrings.ReadString(74));
             edgeAttribute.DimA = structuresData.DimA;
-            edgePlastenerPlugin.plateAttributes = edgeAttribute;
+            plateAttributes = edgeAttribute;
         }
         internal void ApplyInputs(List<PluginBase.InputDefinition> inputs)
         {
@@ -132,15 +130,15 @@ namespace EdgePlastenerPlugins
             }
             Tekla.Structures.Identifier identifier = inputs[0].GetInput() as Tekla.Structures.Identifier;
             Tekla.Structures.Model.Part part = model.SelectModelObject(identifier) as Tekla.Structures.Model.Part;
-            Point point = inputs[1].GetInput() as Point;
-            Point point2 = inputs[2].GetInput() as Point;
-            if (part == null || point == null || point2 == null)
+            Point startPoint = inputs[1].GetInput() as Point;
+            Point endPoint = inputs[2].GetInput() as Point;
+            if (part == null || startPoint == null || endPoint == null)
             {
                 isValid = false;
                 return;
             }
-            plateAttributes.StartPoint = point;
-            plateAttributes.EndPoint = point2;
+            plateAttributes.StartPoint = startPoint;
+            plateAttributes.EndPoint = endPoint;
             plateAttributes.PrimaryPart = part;
             isValid = true;
         }

@@ -21,12 +21,12 @@ namespace EdgePlastenerPlugins
         /// <summary>
         /// Selected points.
         /// </summary>
-        private Point point1;
+        private Point endPoint;
 
         /// <summary>
         /// Selected points.
         /// </summary>
-        private Point point2;
+        private Point startPoint;
 
         /// <summary>
         /// True if selection is completed.
@@ -85,8 +85,8 @@ namespace EdgePlastenerPlugins
         {
             Attributes attrs = new Attributes
             {
-                EndPoint = this.point1,
-                StartPoint = this.point2,
+                EndPoint = this.endPoint,
+                StartPoint = this.startPoint,
                 SisakuoriBeamData = new BeamData
                 {
                     Label = EncodedStrings.ReadString(1065),
@@ -285,8 +285,8 @@ namespace EdgePlastenerPlugins
                         if (pointInModel1 != null && ((pointInModel2 != null) != Point.AreEqual(pointInModel1, pointInModel2)))
                         {
                             Matrix matrix = TsHelper.GetToGlobalMatrix();
-                            this.point2 = TsHelper.Round(matrix.Transform(new Point(pointInModel1)), 4);
-                            this.point1 = TsHelper.Round(matrix.Transform(new Point(pointInModel2)), 4);
+                            this.startPoint = TsHelper.Round(matrix.Transform(new Point(pointInModel1)), 4);
+                            this.endPoint = TsHelper.Round(matrix.Transform(new Point(pointInModel2)), 4);
                             this.isCompleted = true;
                         }
                         else

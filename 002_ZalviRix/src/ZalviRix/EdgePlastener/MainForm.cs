@@ -53,12 +53,10 @@ namespace ZalviRix.EdgePlastener
         {
             if(componentCB.Items.Count == 0)
             {
-                var els = Data.XmlHelperData.GetXmlElementsByName(Constants.CyrilixTableDetailElements.Details);
-                foreach (var el in els)
+                var details = Data.XmlHelperData.GetXmlElementsByName(Constants.CyrilixTableDetailElements.Details);
+                foreach (var detail in details)
                 {
-                    var d = el;
-                    var n = d.GetAttribute(Constants.CyrilixTableDetailAttributes.Name);
-                    var i = componentCB.Items.Add(n);
+                    componentCB.Items.Add(detail.GetAttribute(Constants.CyrilixTableDetailAttributes.Name));
                 }
                 SetAttributeValue(componentCB, 0);
             }

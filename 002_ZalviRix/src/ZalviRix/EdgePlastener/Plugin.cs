@@ -27,25 +27,24 @@ namespace ZalviRix.EdgePlastener
 
         public override List<InputDefinition> DefineInput()
         {
-            var i = new List<InputDefinition>();
+            var inputs = new List<InputDefinition>();
             try
             {
-                var p = new Picker();
-                var mo = p.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, Constants.Picker.PickFirstPoint);
-                var ps = p.PickPoints(Picker.PickPointEnum.PICK_TWO_POINTS, Constants.Picker.PickSecondPoint);
+                var picker = new Picker();
+                var part = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, Constants.Picker.PickFirstPoint);
+                var points = picker.PickPoints(Picker.PickPointEnum.PICK_TWO_POINTS, Constants.Picker.PickSecondPoint);
 
-                i.Add(new InputDefinition(mo.Identifier));
-                foreach (var item in ps)
+                inputs.Add(new InputDefinition(part.Identifier));
+                foreach (TS.Point point in points)
                 {
-                    TS.Point pt = (TS.Point)item;
-                    i.Add(new InputDefinition(pt));
+                    inputs.Add(new InputDefinition(point));
                 }
             }
             catch (System.Exception e)
             {
                 Tools.ShowMessage(e, false, "");
             }
-            return i;
+            return inputs;
         }
 
         public override bool Run(List<InputDefinition> input)
@@ -53,11 +52,7 @@ namespace ZalviRix.EdgePlastener
             bool isOk = true;
             try
             {
-                switch (input)
-                {
-                    case null:
-                        return false;
-                } if (input.Count != 3) return false;
+                if (input == null || input.Count != 3) return false;
 
                 pluginData.BuildAttributes();
                 pluginData.ApplyInputs(input);
