@@ -91,11 +91,11 @@ namespace Tests
             {
                 TextBox left = Get<TextBox>(form, "leftMaterialTextBox");
                 left.Text = "C30/37";
-                Assert.Equal("C30/37", PickMaterial(form, "button02", "C40/50", "OK"));
+                Assert.Equal("C30/37", PickMaterial(form, "leftMaterialButton", "C40/50", "OK"));
                 Assert.Equal("C40/50", left.Text);
-                PickMaterial(form, "button02", "C25/30", "Cancel");
+                PickMaterial(form, "leftMaterialButton", "C25/30", "Cancel");
                 Assert.Equal("C40/50", left.Text);
-                PickMaterial(form, "button03", "XPS", "OK");
+                PickMaterial(form, "secondaryMaterialButton", "XPS", "OK");
                 Assert.Equal("XPS", Get<TextBox>(form, "secondaryMaterialTextBox").Text);
             }
         }

@@ -139,9 +139,9 @@ namespace ZalviRix.Sandwich
         private TabPage firstTabPage;
         private TabPage secondTabPage;
         public CheckBox checkBoxSisakuoriStartNo;
-        private Button button01;
-        private Button button02;
-        private Button button03;
+        private Button rightMaterialButton;
+        private Button leftMaterialButton;
+        private Button secondaryMaterialButton;
         private Label label35;
         private TextBox rightExtraTextBox2;
         private CheckBox rightExtraCheckBox2;
@@ -169,15 +169,14 @@ namespace ZalviRix.Sandwich
             MaterialItemEnumerator materialItems = catalogHandler.GetMaterialItems();
             while (materialItems.MoveNext())
             {
-                MaterialItem primaryItem = materialItems.Current;
-                if (primaryItem.Type == MaterialItem.MaterialItemTypeEnum.MATERIAL_CONCRETE)
+                MaterialItem item = materialItems.Current;
+                if (item.Type == MaterialItem.MaterialItemTypeEnum.MATERIAL_CONCRETE)
                 {
-                    primaryMaterials.Add(primaryItem);
+                    primaryMaterials.Add(item);
                 }
-                MaterialItem secondaryItem = materialItems.Current;
-                if (secondaryItem.Type == MaterialItem.MaterialItemTypeEnum.MATERIAL_MISC)
+                if (item.Type == MaterialItem.MaterialItemTypeEnum.MATERIAL_MISC)
                 {
-                    secondaryMaterials.Add(secondaryItem);
+                    secondaryMaterials.Add(item);
                 }
             }
         }
@@ -235,34 +234,34 @@ namespace ZalviRix.Sandwich
                     this.rightTypeComboBox.ImageList = this.rightTypeImages;
                 }
 
-                Bitmap bmp = leftPictureBox.Image as Bitmap;
-                bmp.MakeTransparent(Color.White);
+                Bitmap leftImage = leftPictureBox.Image as Bitmap;
+                leftImage.MakeTransparent(Color.White);
                 leftPictureBox.BackColor = Color.Transparent;
-                leftPictureBox.Image = bmp;
+                leftPictureBox.Image = leftImage;
                 leftPictureBox.Refresh();
 
-                Bitmap bmp2 = middlePictureBox.Image as Bitmap;
-                bmp2.MakeTransparent(Color.White);
+                Bitmap middleImage = middlePictureBox.Image as Bitmap;
+                middleImage.MakeTransparent(Color.White);
                 middlePictureBox.BackColor = Color.Transparent;
-                middlePictureBox.Image = bmp2;
+                middlePictureBox.Image = middleImage;
                 middlePictureBox.Refresh();
 
-                Bitmap bmp3 = rightPictureBox.Image as Bitmap;
-                bmp3.MakeTransparent(Color.White);
+                Bitmap rightImage = rightPictureBox.Image as Bitmap;
+                rightImage.MakeTransparent(Color.White);
                 rightPictureBox.BackColor = Color.Transparent;
-                rightPictureBox.Image = bmp3;
+                rightPictureBox.Image = rightImage;
                 rightPictureBox.Refresh();
             }
             catch (Exception Exc)
             {
-                DialogResult dlgres = MessageBox.Show(Exc.Message);
+                MessageBox.Show(Exc.Message);
             }            
         }
 
         private void OnLeftMaterialPickClick(object sender, EventArgs e)
         {
             MaterialSelectionForm dlg = new MaterialSelectionForm(primaryMaterials, leftMaterialTextBox.Text);
-            DialogResult fres = dlg.ShowDialog();
+            dlg.ShowDialog();
             if (dlg.DialogResult == DialogResult.OK)
             {
                 SetAttributeValue(leftMaterialTextBox, dlg.SelectedMaterial);
@@ -380,7 +379,7 @@ namespace ZalviRix.Sandwich
         private void OnSecondaryMaterialPickClick(object sender, EventArgs e)
         {
             MaterialSelectionForm dlg = new MaterialSelectionForm(secondaryMaterials, secondaryMaterialTextBox.Text);
-            DialogResult fres = dlg.ShowDialog();
+            dlg.ShowDialog();
             if (dlg.DialogResult == DialogResult.OK)
             {
                 SetAttributeValue(secondaryMaterialTextBox, dlg.SelectedMaterial);

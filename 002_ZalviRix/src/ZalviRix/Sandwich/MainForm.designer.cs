@@ -147,9 +147,9 @@ namespace ZalviRix.Sandwich
       this.label35 = new System.Windows.Forms.Label();
       this.rightExtraTextBox2 = new System.Windows.Forms.TextBox();
       this.rightExtraCheckBox2 = new System.Windows.Forms.CheckBox();
-      this.button03 = new System.Windows.Forms.Button();
-      this.button01 = new System.Windows.Forms.Button();
-      this.button02 = new System.Windows.Forms.Button();
+      this.secondaryMaterialButton = new System.Windows.Forms.Button();
+      this.rightMaterialButton = new System.Windows.Forms.Button();
+      this.leftMaterialButton = new System.Windows.Forms.Button();
       this.secondTabPage = new System.Windows.Forms.TabPage();
       ((System.ComponentModel.ISupportInitialize)(this.fileWatcher)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.rightPictureBox)).BeginInit();
@@ -1646,9 +1646,9 @@ namespace ZalviRix.Sandwich
       this.firstTabPage.Controls.Add(this.label35);
       this.firstTabPage.Controls.Add(this.rightExtraTextBox2);
       this.firstTabPage.Controls.Add(this.rightExtraCheckBox2);
-      this.firstTabPage.Controls.Add(this.button03);
-      this.firstTabPage.Controls.Add(this.button01);
-      this.firstTabPage.Controls.Add(this.button02);
+      this.firstTabPage.Controls.Add(this.secondaryMaterialButton);
+      this.firstTabPage.Controls.Add(this.rightMaterialButton);
+      this.firstTabPage.Controls.Add(this.leftMaterialButton);
       this.firstTabPage.Controls.Add(this.label33);
       this.firstTabPage.Controls.Add(this.rightTypeComboBox);
       this.firstTabPage.Controls.Add(this.leftExtraTextBox1);
@@ -1885,44 +1885,44 @@ namespace ZalviRix.Sandwich
       this.rightExtraCheckBox2.TabIndex = 99;
       this.rightExtraCheckBox2.UseVisualStyleBackColor = true;
       // 
-      // button03
+      // secondaryMaterialButton
       // 
-      this.structuresExtender.SetAttributeName(this.button03, null);
-      this.structuresExtender.SetAttributeTypeName(this.button03, null);
-      this.structuresExtender.SetBindPropertyName(this.button03, null);
-      this.button03.Location = new System.Drawing.Point(193, 433);
-      this.button03.Name = "buttonBasePlateToString";
-      this.button03.Size = new System.Drawing.Size(20, 20);
-      this.button03.TabIndex = 98;
-      this.button03.Text = "…";
-      this.button03.UseVisualStyleBackColor = true;
-      this.button03.Click += new System.EventHandler(this.OnSecondaryMaterialPickClick);
+      this.structuresExtender.SetAttributeName(this.secondaryMaterialButton, null);
+      this.structuresExtender.SetAttributeTypeName(this.secondaryMaterialButton, null);
+      this.structuresExtender.SetBindPropertyName(this.secondaryMaterialButton, null);
+      this.secondaryMaterialButton.Location = new System.Drawing.Point(193, 433);
+      this.secondaryMaterialButton.Name = "buttonBasePlateToString";
+      this.secondaryMaterialButton.Size = new System.Drawing.Size(20, 20);
+      this.secondaryMaterialButton.TabIndex = 98;
+      this.secondaryMaterialButton.Text = "…";
+      this.secondaryMaterialButton.UseVisualStyleBackColor = true;
+      this.secondaryMaterialButton.Click += new System.EventHandler(this.OnSecondaryMaterialPickClick);
       // 
-      // button01
+      // rightMaterialButton
       // 
-      this.structuresExtender.SetAttributeName(this.button01, null);
-      this.structuresExtender.SetAttributeTypeName(this.button01, null);
-      this.structuresExtender.SetBindPropertyName(this.button01, null);
-      this.button01.Location = new System.Drawing.Point(193, 457);
-      this.button01.Name = "buttonJoinPartToString";
-      this.button01.Size = new System.Drawing.Size(20, 20);
-      this.button01.TabIndex = 97;
-      this.button01.Text = "…";
-      this.button01.UseVisualStyleBackColor = true;
-      this.button01.Click += new System.EventHandler(this.OnRightMaterialPickClick);
+      this.structuresExtender.SetAttributeName(this.rightMaterialButton, null);
+      this.structuresExtender.SetAttributeTypeName(this.rightMaterialButton, null);
+      this.structuresExtender.SetBindPropertyName(this.rightMaterialButton, null);
+      this.rightMaterialButton.Location = new System.Drawing.Point(193, 457);
+      this.rightMaterialButton.Name = "buttonJoinPartToString";
+      this.rightMaterialButton.Size = new System.Drawing.Size(20, 20);
+      this.rightMaterialButton.TabIndex = 97;
+      this.rightMaterialButton.Text = "…";
+      this.rightMaterialButton.UseVisualStyleBackColor = true;
+      this.rightMaterialButton.Click += new System.EventHandler(this.OnRightMaterialPickClick);
       // 
-      // button02
+      // leftMaterialButton
       // 
-      this.structuresExtender.SetAttributeName(this.button02, null);
-      this.structuresExtender.SetAttributeTypeName(this.button02, null);
-      this.structuresExtender.SetBindPropertyName(this.button02, null);
-      this.button02.Location = new System.Drawing.Point(193, 409);
-      this.button02.Name = "buttonPartToString";
-      this.button02.Size = new System.Drawing.Size(20, 20);
-      this.button02.TabIndex = 96;
-      this.button02.Text = "…";
-      this.button02.UseVisualStyleBackColor = true;
-      this.button02.Click += new System.EventHandler(this.OnLeftMaterialPickClick);
+      this.structuresExtender.SetAttributeName(this.leftMaterialButton, null);
+      this.structuresExtender.SetAttributeTypeName(this.leftMaterialButton, null);
+      this.structuresExtender.SetBindPropertyName(this.leftMaterialButton, null);
+      this.leftMaterialButton.Location = new System.Drawing.Point(193, 409);
+      this.leftMaterialButton.Name = "buttonPartToString";
+      this.leftMaterialButton.Size = new System.Drawing.Size(20, 20);
+      this.leftMaterialButton.TabIndex = 96;
+      this.leftMaterialButton.Text = "…";
+      this.leftMaterialButton.UseVisualStyleBackColor = true;
+      this.leftMaterialButton.Click += new System.EventHandler(this.OnLeftMaterialPickClick);
       // 
       // secondTabPage
       // 
