@@ -16,7 +16,7 @@ namespace MilaNor
         /// </summary>
         public HourGlass()
         {
-            UserForm = true;
+            WaitCursor = true;
         }
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
@@ -27,14 +27,14 @@ namespace MilaNor
         /// </summary>
         public void Dispose()
         {
-            UserForm = false;
+            WaitCursor = false;
         }
 
         /// <summary>
         /// The state lives in one application-wide flag rather than in each instance, so disposing
         /// any instance clears the wait cursor even while another instance is still alive.
         /// </summary>
-        private static bool UserForm
+        private static bool WaitCursor
         {
             get { return Application.UseWaitCursor; }
             set
@@ -48,7 +48,6 @@ namespace MilaNor
                 // changes.
                 if (frm != null)
                 {
-                    var hWnd = frm.Handle;
                     SendMessage(frm.Handle, 0x20, frm.Handle, (IntPtr)1);
                 }
             }

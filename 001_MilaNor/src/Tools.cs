@@ -48,7 +48,7 @@ namespace MilaNor
                 else
                 {    
                     // Blocks the calling thread until the user closes the box.
-                    DialogResult result = MessageBox.Show(message);
+                    MessageBox.Show(message);
                 }
             }
         }
@@ -110,12 +110,12 @@ namespace MilaNor
             // Points are read in the current work plane, so the beams start at the true global
             // origin only while the global plane is active, for example after
             // TsHelper.SetGlobalPlane.
-            Point globalOiP = new Point();
+            Point globalOrigin = new Point();
             Vector xAxis = new Vector(1000.0, 0, 0);
             Vector yAxis = new Vector(0, 1000.0, 0);
             Vector zAxis = new Vector(0, 0, 1000.0);
 
-            Beam beam1 = new Beam(globalOiP, globalOiP + xAxis);
+            Beam beam1 = new Beam(globalOrigin, globalOrigin + xAxis);
             beam1.Profile.ProfileString = "PL100x10";
             beam1.Name = "CyrilixBeam";
             beam1.Class = "20";
@@ -123,21 +123,21 @@ namespace MilaNor
             // Each Insert adds a beam to the model, and TsHelper.CommitChanges is still needed
             // before it shows in the view. The three beams differ only in direction, name and
             // class.
-            bool succeeded = beam1.Insert();
+            beam1.Insert();
 
-            Beam beam2 = new Beam(globalOiP, globalOiP + yAxis);
+            Beam beam2 = new Beam(globalOrigin, globalOrigin + yAxis);
             beam2.Profile.ProfileString = "PL100x10";
             beam2.Name = "CyrilixBeam2";
             beam2.Class = "30";
             beam2.Material.MaterialString = "S355";
-            succeeded = beam2.Insert();
+            beam2.Insert();
 
-            Beam beam3 = new Beam(globalOiP, globalOiP + zAxis);
+            Beam beam3 = new Beam(globalOrigin, globalOrigin + zAxis);
             beam3.Profile.ProfileString = "PL100x10";
             beam3.Name = "CyrilixBeam3";
             beam3.Class = "20";
             beam3.Material.MaterialString = "S355";
-            succeeded = beam3.Insert();
+            beam3.Insert();
         }
 
         /// <summary>
@@ -146,7 +146,7 @@ namespace MilaNor
         public static void DrawCoordinates(string message = "")
         {
             // Geometry
-            Point globalOiP = new Point();
+            Point globalOrigin = new Point();
             // Each axis is 1000 units long, longer than the 800-unit cube drawn below, so the axis
             // ends and their labels stick out past the box.
             Vector xAxis = new Vector(1000.0, 0, 0);
@@ -161,65 +161,65 @@ namespace MilaNor
             GraphicsDrawer graphicsDrawer = new GraphicsDrawer();
             
             // Create meshes
-            Tekla.Structures.Model.UI.Mesh mesh = new Tekla.Structures.Model.UI.Mesh();
-            Tekla.Structures.Model.UI.Mesh mesh2 = new Tekla.Structures.Model.UI.Mesh();
+            Tekla.Structures.Model.UI.Mesh axisMesh = new Tekla.Structures.Model.UI.Mesh();
+            Tekla.Structures.Model.UI.Mesh cubeMesh = new Tekla.Structures.Model.UI.Mesh();
 
             // Add plane corners
-            int index1 = mesh2.AddPoint(globalOiP);
+            cubeMesh.AddPoint(globalOrigin);
             // Cube corner indices follow the order of addition: 0 origin, 1 (800,0,0), 2
             // (800,0,800), 3 (0,0,800), 4 (0,800,0), 5 (800,800,0), 6 (800,800,800), 7
             // (0,800,800).
-            int index2 = mesh2.AddPoint(new Point(800.0, 0.0, 0.0));
-            int index3 = mesh2.AddPoint(new Point(800.0, 0.0, 800.0));
-            int index4 = mesh2.AddPoint(new Point(0.0, 0.0, 800.0));
+            cubeMesh.AddPoint(new Point(800.0, 0.0, 0.0));
+            cubeMesh.AddPoint(new Point(800.0, 0.0, 800.0));
+            cubeMesh.AddPoint(new Point(0.0, 0.0, 800.0));
 
-            int index5 = mesh2.AddPoint(new Point(0.0, 800.0, 0.0));
-            int index6 = mesh2.AddPoint(new Point(800.0, 800.0, 0.0));
-            int index7 = mesh2.AddPoint(new Point(800.0, 800.0, 800.0));
-            int index8 = mesh2.AddPoint(new Point(0.0, 800.0, 800.0));
+            cubeMesh.AddPoint(new Point(0.0, 800.0, 0.0));
+            cubeMesh.AddPoint(new Point(800.0, 800.0, 0.0));
+            cubeMesh.AddPoint(new Point(800.0, 800.0, 800.0));
+            cubeMesh.AddPoint(new Point(0.0, 800.0, 800.0));
 
             // Add triangle corners
-            mesh.AddPoint(globalOiP);
+            axisMesh.AddPoint(globalOrigin);
             // Points are numbered in order of addition, so the lines below use 0 for the origin
             // and 1, 2 and 3 for the X, Y and Z tips.
-            int index10 = mesh.AddPoint(new Point(xAxis));
-            int index11 = mesh.AddPoint(new Point(yAxis));
-            int index12 = mesh.AddPoint(new Point(zAxis));
+            axisMesh.AddPoint(new Point(xAxis));
+            axisMesh.AddPoint(new Point(yAxis));
+            axisMesh.AddPoint(new Point(zAxis));
 
             // Add lines refering to previously added triangle corners
-            mesh.AddLine(0, 1);
-            mesh.AddLine(0, 2);
+            axisMesh.AddLine(0, 1);
+            axisMesh.AddLine(0, 2);
             // These three axis lines also cover the cube edges from corner 0 to corners 1, 4 and
-            // 3, so mesh2 lists only the other nine of its twelve edges.
-            mesh.AddLine(0, 3);
+            // 3, so cubeMesh lists only the other nine of its twelve edges.
+            axisMesh.AddLine(0, 3);
 
             // Add quad lines refering to previously added corners      
-            mesh2.AddLine(1, 5);
-            mesh2.AddLine(5, 4);
-            mesh2.AddLine(3, 2);
-            mesh2.AddLine(2, 6);
-            mesh2.AddLine(6, 7);
-            mesh2.AddLine(7, 3);
-            mesh2.AddLine(1, 2);
-            mesh2.AddLine(5, 6);
-            mesh2.AddLine(4, 7);
+            cubeMesh.AddLine(1, 5);
+            cubeMesh.AddLine(5, 4);
+            cubeMesh.AddLine(3, 2);
+            cubeMesh.AddLine(2, 6);
+            cubeMesh.AddLine(6, 7);
+            cubeMesh.AddLine(7, 3);
+            cubeMesh.AddLine(1, 2);
+            cubeMesh.AddLine(5, 6);
+            cubeMesh.AddLine(4, 7);
 
             // Draw triangle lines
-            bool succeed1 = graphicsDrawer.DrawMeshLines(mesh, green);
+            graphicsDrawer.DrawMeshLines(axisMesh, green);
             // Both meshes are drawn as lines only, with no surfaces, in the same green.
-            bool succeed2 = graphicsDrawer.DrawMeshLines(mesh2, green);
+            graphicsDrawer.DrawMeshLines(cubeMesh, green);
 
             // Draw text
-            bool succeed = graphicsDrawer.DrawText(new Point(xAxis), "X", red);
+            graphicsDrawer.DrawText(new Point(xAxis), "X", red);
             // The labels sit at the 1000-unit axis tips, outside the cube.
             graphicsDrawer.DrawText(new Point(yAxis), "Y", red);
             graphicsDrawer.DrawText(new Point(zAxis), "Z", red);
 
-            // If a message was given draw it to global OiP
+            // If a message was given draw it to global origin
             if (message != string.Empty)
             {
                 // A non-empty message is written in white at the origin, where the axes meet.
-                bool succeed3 = graphicsDrawer.DrawText(new Point(globalOiP), message, white);
+                graphicsDrawer.DrawText(new Point(globalOrigin), message, white);
             }
         }
 
@@ -243,10 +243,10 @@ namespace MilaNor
 
             // Create the quad.
             // Add quad corners to mesh
-            int index1 = mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
             mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
-            int index2 = mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
-            int index3 = mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
 
             // Add plane triangles
             mesh.AddTriangle(0, 2, 1);
@@ -261,10 +261,10 @@ namespace MilaNor
             mesh.AddLine(3, 0);
 
             // Draw quad lines
-            bool succeed1 = graphicsDrawer.DrawMeshSurface(mesh, new Color(0.0, 0.0, 1.0));
+            graphicsDrawer.DrawMeshSurface(mesh, new Color(0.0, 0.0, 1.0));
             // The blue surface comes from the triangles and the green outline from the four lines,
             // both taken from the same mesh.
-            bool succeed2 = graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
+            graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
         }
 
         /// <summary>
@@ -286,9 +286,9 @@ namespace MilaNor
 
             // Create the quad.
             // Add quad corners to mesh
-            int index1 = mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
-            int index2 = mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
-            int index3 = mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X - axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
+            mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y + axisDimension, plane.Origin.Z));
             mesh.AddPoint(new Point(plane.Origin.X + axisDimension, plane.Origin.Y - axisDimension, plane.Origin.Z));
 
             // Add plane triangles
@@ -302,17 +302,17 @@ namespace MilaNor
             mesh.AddLine(3, 0);
 
             // Draw quad lines
-            bool succeed1 = graphicsDrawer.DrawMeshSurface(mesh, new Color(0.0, 0.0, 1.0));
-            bool succeed2 = graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
+            graphicsDrawer.DrawMeshSurface(mesh, new Color(0.0, 0.0, 1.0));
+            graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
         }
 
         /// <summary>
         ///     Draws point by three lines in 3D.
         /// </summary>
         /// <param name="point">Point</param>
-        /// <param name="lenght">Lenght of line</param>
+        /// <param name="length">Length of line</param>
         /// <param name="color">Color of line</param>
-        public static void DrawPoint(Point point, double lenght = 200.0, Color color = null)
+        public static void DrawPoint(Point point, double length = 200.0, Color color = null)
         {
             Tekla.Structures.Model.UI.Mesh mesh = new Tekla.Structures.Model.UI.Mesh();
             GraphicsDrawer graphicsDrawer = new GraphicsDrawer();
@@ -320,13 +320,13 @@ namespace MilaNor
             // Point plus Point adds coordinates, so points 0 to 2 sit half a length below the
             // point on Z, Y and X, and points 3 to 5 sit half a length above. Example: the default
             // length of 200 at (0,0,0) gives ends at -100 and 100 on each axis.
-            int succeed1 = mesh.AddPoint(point + new Point(0, 0, -lenght / 2));
-            int succeed2 = mesh.AddPoint(point + new Point(0, -lenght / 2, 0));
-            int succeed3 = mesh.AddPoint(point + new Point(-lenght / 2, 0, 0));
+            mesh.AddPoint(point + new Point(0, 0, -length / 2));
+            mesh.AddPoint(point + new Point(0, -length / 2, 0));
+            mesh.AddPoint(point + new Point(-length / 2, 0, 0));
 
-            int succeed4 = mesh.AddPoint(point + new Point(0, 0, lenght / 2));
-            int succeed5 = mesh.AddPoint(point + new Point(0, lenght / 2, 0));
-            int succeed6 = mesh.AddPoint(point + new Point(lenght / 2, 0, 0));
+            mesh.AddPoint(point + new Point(0, 0, length / 2));
+            mesh.AddPoint(point + new Point(0, length / 2, 0));
+            mesh.AddPoint(point + new Point(length / 2, 0, 0));
 
             // Add quad lines refering to previously added corners      
             mesh.AddLine(0, 3);
@@ -353,7 +353,7 @@ namespace MilaNor
             // 2 follow the call order.
             mesh.AddPoint(new Point(point1));
             mesh.AddPoint(new Point(point2));
-            int index3 = mesh.AddPoint(new Point(point3));
+            mesh.AddPoint(new Point(point3));
 
             mesh.AddTriangle(0, 1, 2);
             mesh.AddLine(0, 1);
@@ -362,7 +362,7 @@ namespace MilaNor
 
             // The single triangle is drawn as a blue surface, then its three edges in green.
             graphicsDrawer.DrawMeshSurface(mesh, new Color(0.0, 0.0, 1.0));
-            bool succeed2 = graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
+            graphicsDrawer.DrawMeshLines(mesh, new Color(0.0, 1.0, 0.0));
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace MilaNor
 
             if (!string.IsNullOrEmpty(strMessage))
             {
-                DialogResult result = MessageBox.Show(strMessage);
+                MessageBox.Show(strMessage);
             }
         }
 

@@ -21,10 +21,10 @@ namespace MilaNor.Files
             this.Code = rowData[0];
             this.Grade = rowData[1];
             this.Size = rowData[2];
-            // Only the exact string "1" gives usage value 0; every other value, including "0" or
-            // "2", gives 1. RebarDatabase.GetRebarData compares this value, so it decides which
+            // Only the exact string "1" gives Main; every other value, including "0" or "2", gives
+            // TieOrStirrup. RebarDatabase.GetRebarData compares this value, so it decides which
             // rows a lookup can find.
-            this.UsageType = (RebarUsageType)((rowData[3] == "1") ? 0 : 1);
+            this.UsageType = rowData[3] == "1" ? RebarUsageType.Main : RebarUsageType.TieOrStirrup;
             this.NominalDiameter = Convert.ToDouble(rowData[4], ci);
             this.ActualDiameter = Convert.ToDouble(rowData[5], ci);
             this.MinBendingRadius = Convert.ToDouble(rowData[6], ci);
@@ -32,19 +32,19 @@ namespace MilaNor.Files
             this.Area = Convert.ToDouble(rowData[8], ci);
 
             // 90度フック
-            _angle90.Angle = Convert.ToDouble(rowData[9], ci);
-            _angle90.BendingRadius = Convert.ToDouble(rowData[10], ci);
-            _angle90.Length = Convert.ToDouble(rowData[11], ci);
+            _hook90.Angle = Convert.ToDouble(rowData[9], ci);
+            _hook90.BendingRadius = Convert.ToDouble(rowData[10], ci);
+            _hook90.Length = Convert.ToDouble(rowData[11], ci);
 
             // 135度フック
-            _angle135.Angle = Convert.ToDouble(rowData[12], ci);
-            _angle135.BendingRadius = Convert.ToDouble(rowData[13], ci);
-            _angle135.Length = Convert.ToDouble(rowData[14], ci);
+            _hook135.Angle = Convert.ToDouble(rowData[12], ci);
+            _hook135.BendingRadius = Convert.ToDouble(rowData[13], ci);
+            _hook135.Length = Convert.ToDouble(rowData[14], ci);
 
             // 180度フック
-            _angle180.Angle = Convert.ToDouble(rowData[15], ci);
-            _angle180.BendingRadius = Convert.ToDouble(rowData[16], ci);
-            _angle180.Length = Convert.ToDouble(rowData[17], ci);
+            _hook180.Angle = Convert.ToDouble(rowData[15], ci);
+            _hook180.BendingRadius = Convert.ToDouble(rowData[16], ci);
+            _hook180.Length = Convert.ToDouble(rowData[17], ci);
         }
 
         /// <summary>
@@ -124,8 +124,8 @@ namespace MilaNor.Files
         /// </summary>
         public HookData Hook90
         {
-            get { return _angle90; }
-            set { _angle90 = value; }
+            get { return _hook90; }
+            set { _hook90 = value; }
         }
 
         /// <summary>
@@ -133,8 +133,8 @@ namespace MilaNor.Files
         /// </summary>
         public HookData Hook135
         {
-            get { return _angle135; }
-            set { _angle135 = value; }
+            get { return _hook135; }
+            set { _hook135 = value; }
         }
 
         /// <summary>
@@ -142,8 +142,8 @@ namespace MilaNor.Files
         /// </summary>
         public HookData Hook180
         {
-            get { return _angle180; }
-            set { _angle180 = value; }
+            get { return _hook180; }
+            set { _hook180 = value; }
         }
 
         /// <summary>
@@ -166,9 +166,9 @@ namespace MilaNor.Files
         private double _weight;
         private double _area;
 
-        private HookData _angle90;
-        private HookData _angle135;
-        private HookData _angle180;
+        private HookData _hook90;
+        private HookData _hook135;
+        private HookData _hook180;
         private RebarUsageType _usageType;
         #endregion
     }

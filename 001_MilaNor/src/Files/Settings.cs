@@ -19,7 +19,7 @@ namespace MilaNor.Files
         static Settings()
         {
             string advPath = string.Empty;
-            bool isSuccess = Tools.GetAdvancedOptions("Folder_CYRILIX_DB", ref advPath);
+            Tools.GetAdvancedOptions("Folder_CYRILIX_DB", ref advPath);
 
             if (!string.IsNullOrEmpty(advPath))
             {

@@ -124,7 +124,7 @@ namespace MilaNor.Modelling
             {
                 // Skips a null object or an empty label. The model's result is discarded, so
                 // callers get no sign of a failed label.
-                bool x = modelObject.SetLabel(modelObjectData.Label);
+                modelObject.SetLabel(modelObjectData.Label);
             }
         }
     }

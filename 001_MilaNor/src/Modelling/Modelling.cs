@@ -425,7 +425,7 @@ namespace MilaNor.Modelling
                     {
                         // The Id is stored whatever Modify returns; only a failed Insert leads to
                         // a null result.
-                        bool x = polyBeam.Modify();
+                        polyBeam.Modify();
                         data.Id = polyBeam.Identifier.ID;
                     }
                     else

@@ -2,7 +2,7 @@
  * Wraps one shared Tekla Structures Model connection, created when the type is first used, and
  * exposes static helpers for model info, coordinate matrices, point transforms, interactive
  * picking, selection by identifier and whole-second date counts. Work-plane switching works per
- * instance. SetGlobalPlane or a SetLocalPlane overload saves the current plane in originalPlan and
+ * instance. SetGlobalPlane or a SetLocalPlane overload saves the current plane in originalPlane and
  * then switches, and SetOriginalPlane restores that plane and clears the slot. While a plane is
  * saved, further switches on that instance are refused, so each switch must be paired with
  * SetOriginalPlane before the next one. InsertComponentInTransformPlane and TransformPlane change
@@ -37,7 +37,7 @@ namespace MilaNor.Modelling
         /// switch is outstanding, and further switches on this instance return false or do nothing
         /// until SetOriginalPlane clears it.
         /// </summary>
-        private TransformationPlane originalPlan;
+        private TransformationPlane originalPlane;
 
         /// <summary>
         ///     Gets Tekla Structures model.
@@ -92,11 +92,11 @@ namespace MilaNor.Modelling
         ///     Transforms point from TransformationPlane to another.
         /// </summary>
         /// <param name="point">Point that will be transformed.</param>
-        /// <param name="transformationPlaneFrom">The transformation plan in a current coordinate system (Normally local)</param>
-        /// <param name="tranformationPlaneTo">The transformation plane the point is transformed to (Normally global)</param>
+        /// <param name="transformationPlaneFrom">The transformation plane in a current coordinate system (Normally local)</param>
+        /// <param name="transformationPlaneTo">The transformation plane the point is transformed to (Normally global)</param>
         /// <returns>Transformed Tekla Structures point</returns>
         public static Point TransformPoint(Point point, TransformationPlane transformationPlaneFrom,
-                                           TransformationPlane tranformationPlaneTo)
+                                           TransformationPlane transformationPlaneTo)
         {
             // Maps the point from transformationPlaneFrom's local axes into global coordinates,
             // then into the target plane's local axes; neither plane needs to be the active work
@@ -104,7 +104,7 @@ namespace MilaNor.Modelling
             // becomes global (1000,0,0), and it stays (1000,0,0) when the target is the global
             // plane.
             Point tmpPoint = transformationPlaneFrom.TransformationMatrixToGlobal.Transform(point);
-            tmpPoint = tranformationPlaneTo.TransformationMatrixToLocal.Transform(tmpPoint);
+            tmpPoint = transformationPlaneTo.TransformationMatrixToLocal.Transform(tmpPoint);
             return tmpPoint;
         }
 
@@ -119,24 +119,24 @@ namespace MilaNor.Modelling
         public static bool InsertComponentInTransformPlane(Component component, Point origo, Vector axisX, Vector axisY)
         {
             // Saved in a local variable so the caller's plane comes back after insertion; this
-            // save is separate from originalPlan.
+            // save is separate from originalPlane.
             TransformationPlane workPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
             // Move working plane to correct location
             TransformationPlane tp = new TransformationPlane(origo, axisX, axisY);
             // The given axes fix the component's local X and Y. Insert reads coordinates relative
             // to this plane, so the plane must be active before Insert runs.
-            bool succeed1 = model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp);
+            model.GetWorkPlaneHandler().SetCurrentTransformationPlane(tp);
 
             //Insert -> component follows current coordinate system in TeklaStructures
-            bool succeed2 = component.Insert();
+            bool inserted = component.Insert();
 
             // Take working plane back to original
-            bool succeed3 = model.GetWorkPlaneHandler().SetCurrentTransformationPlane(workPlane);
+            model.GetWorkPlaneHandler().SetCurrentTransformationPlane(workPlane);
 
             // Only the insertion result is returned; the results of the two plane switches are not
             // part of it.
-            return succeed2;
+            return inserted;
         }
 
         /// <summary>
@@ -199,13 +199,12 @@ namespace MilaNor.Modelling
             // Each coordinate is rounded separately with Math.Round's default round-half-to-even
             // rule, and a new point is returned while the input stays unchanged. Example:
             // (1.234567, 2.0, 3.99999) with 4 decimals gives (1.2346, 2.0, 4.0).
-            Point tmp = new Point
+            return new Point
                 {
                     Z = Math.Round(point.Z, decimalCount),
                     Y = Math.Round(point.Y, decimalCount),
                     X = Math.Round(point.X, decimalCount)
                 };
-            return tmp;
         }
 
         /// <summary>
@@ -247,9 +246,7 @@ namespace MilaNor.Modelling
         {
             // Unlike the int overload, there is no validity check here; the model's own lookup
             // decides the result.
-            ModelObject modelObject = model.SelectModelObject(id);
-
-            return modelObject;
+            return model.SelectModelObject(id);
         }
 
         /// <summary>
@@ -262,7 +259,7 @@ namespace MilaNor.Modelling
 
             // Hands the whole list to the user-interface selector, which changes the selection
             // shown in the model view; the result flag is not passed back to callers.
-            bool succeeded = selector.Select(idList);
+            selector.Select(idList);
         }
 
         /// <summary>
@@ -299,9 +296,9 @@ namespace MilaNor.Modelling
         {
             // Switches only when no plane is saved; a second call before SetOriginalPlane returns
             // false and leaves the current plane alone.
-            if (originalPlan == null)
+            if (originalPlane == null)
             {
-                originalPlan = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                originalPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
                 // A parameterless TransformationPlane is the global coordinate system. The saved
                 // plane stays stored even if this call returns false, so SetOriginalPlane is still
                 // needed.
@@ -317,15 +314,14 @@ namespace MilaNor.Modelling
         /// <param name="part">Tekla Structures part.</param>
         public void SetLocalPlane(Part part)
         {
-            // A null part or an already saved plane leaves both the work plane and originalPlan
+            // A null part or an already saved plane leaves both the work plane and originalPlane
             // unchanged.
-            if (part != null && originalPlan == null)
+            if (part != null && originalPlane == null)
             {
-                originalPlan = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                originalPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
                 // The part's own coordinate system becomes the work plane, so later coordinates
                 // are read relative to that part.
-                bool succeed =
-                    model.GetWorkPlaneHandler().SetCurrentTransformationPlane(
+                model.GetWorkPlaneHandler().SetCurrentTransformationPlane(
                         new TransformationPlane(part.GetCoordinateSystem()));
             }
         }
@@ -341,9 +337,9 @@ namespace MilaNor.Modelling
             // case switches.
             if (plane != null)
             {
-                if (originalPlan == null)
+                if (originalPlane == null)
                 {
-                    originalPlan = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                    originalPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
                     // The plane's origin, X axis and Y axis are used directly as the new work
                     // plane.
                     return
@@ -371,12 +367,12 @@ namespace MilaNor.Modelling
                 {
                     if (axisZ != null)
                     {
-                        if (originalPlan == null)
+                        if (originalPlane == null)
                         {
                             // The plane is saved before the axes are worked out, so once this line
                             // runs, SetOriginalPlane must be called even if the switch below
                             // fails.
-                            originalPlan = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
+                            originalPlane = model.GetWorkPlaneHandler().GetCurrentTransformationPlane();
 
                             // Y is derived as Z cross X, which gives a right-handed frame whose Z
                             // is axisZ when axisX and axisZ are perpendicular. Example: axisX
@@ -384,8 +380,8 @@ namespace MilaNor.Modelling
                             // zero Y vector.
                             Vector axisY = Vector.Cross(axisZ, axisX);
                             // Both in-plane axes are normalized before the plane is built.
-                            double lengthX = axisX.Normalize();
-                            double lengthY = axisY.Normalize();
+                            axisX.Normalize();
+                            axisY.Normalize();
                             return
                                 model.GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane(origo, axisX, axisY));
                         }
@@ -405,15 +401,15 @@ namespace MilaNor.Modelling
             bool succeed = false;
 
             // With nothing saved, this returns false and changes nothing.
-            if (originalPlan != null)
+            if (originalPlane != null)
             {
-                succeed = model.GetWorkPlaneHandler().SetCurrentTransformationPlane(originalPlan);
+                succeed = model.GetWorkPlaneHandler().SetCurrentTransformationPlane(originalPlane);
 
                 if (succeed)
                 {
                     // The slot is cleared only when the restore works, so a failed restore can be
                     // retried and further switches stay blocked until it succeeds.
-                    originalPlan = null;
+                    originalPlane = null;
                 }
             }
 
@@ -428,10 +424,10 @@ namespace MilaNor.Modelling
         public TransformationPlane TransformPlane(Point point)
         {
             // The plane keeps the global X and Y directions and only moves the origin to point. It
-            // neither reads nor sets originalPlan, so SetOriginalPlane does not undo it. Callers
+            // neither reads nor sets originalPlane, so SetOriginalPlane does not undo it. Callers
             // get the plane object back, not the switch result.
             TransformationPlane transformationPlane = new TransformationPlane(point, new Vector(1000, 0, 0), new Vector(0, 1000, 0));
-            bool result = model.GetWorkPlaneHandler().SetCurrentTransformationPlane(transformationPlane);
+            model.GetWorkPlaneHandler().SetCurrentTransformationPlane(transformationPlane);
 
             return transformationPlane;
         }
